@@ -1,0 +1,9 @@
+namespace Weltetor.Wildcat.Shared.ValueObjects.Printing
+{
+    public enum Alignments
+    {
+        Left,
+        Center,
+        Right
+    }
+}

@@ -1,0 +1,10 @@
+namespace Weltetor.Wildcat.Shared.ValueObjects.Printing
+{
+    public enum OutputTypes
+    {
+        Text,
+        Image,
+        NewLine,
+        Separator
+    }
+}
