@@ -24,9 +24,6 @@ namespace Weltetor.Wildcat.StarCloud.Communication.Common.Tests
             new() { Type = "kitchen", Output = new List<OutputBaseModel> { new OutputNewLineModel() } },
         });
 
-        /// <summary>
-        /// Deep comparison of all members, with the subtypes compared in order.
-        /// </summary>
         public static void AssertIntact(CreateStarCloudPrintCommand sent, CreateStarCloudPrintCommand back)
         {
             Assert.Equivalent(sent, back, strict: true);
