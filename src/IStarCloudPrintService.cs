@@ -1,6 +1,7 @@
 using ProtoBuf.Grpc;
 using System.ServiceModel;
 using System.Threading.Tasks;
+using Weltetor.Wildcat.StarCloud.Communication.Common.V1.StarCloudPrints.V0.Commands.Create;
 
 namespace Weltetor.Wildcat.StarCloud.Communication.Common.V1.StarCloudPrints;
 
@@ -10,5 +11,5 @@ public interface IStarCloudPrintService
     /// <summary>
     /// The command type is the request message and the response type is the reply.
     /// </summary>
-    ValueTask<V0.Commands.Create.CreateStarCloudPrintCommandResponse> CreateStarCloudPrintAsync(V0.Commands.Create.CreateStarCloudPrintCommand command, CallContext context = default);
+    ValueTask<CreateStarCloudPrintCommandResponse> CreateStarCloudPrintAsync(CreateStarCloudPrintCommand command, CallContext context = default);
 }
