@@ -1,4 +1,3 @@
-using Weltetor.Wildcat.Shared.ValueObjects.Printing;
 using ProtoBuf;
 using System;
 
