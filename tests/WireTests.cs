@@ -24,7 +24,7 @@ namespace Weltetor.Wildcat.StarCloud.Communication.Common.Tests
             new() { Type = "kitchen", Output = new List<OutputBaseModel> { new OutputNewLineModel() } },
         });
 
-        public static void AssertIntact(CreateStarCloudPrintCommand sent, CreateStarCloudPrintCommand back)
+        internal static void AssertIntact(CreateStarCloudPrintCommand sent, CreateStarCloudPrintCommand back)
         {
             Assert.Equivalent(sent, back, strict: true);
             Assert.Equal(sent.Prints.Select(p => p.Output.Select(o => o.GetType())), back.Prints.Select(p => p.Output.Select(o => o.GetType())));
